@@ -366,7 +366,7 @@ namespace Lorvario
         }
 
         private void bt_term_Click( object sender, EventArgs e ) {
-            FormName form = new FormName();
+            FormTerm form = new FormTerm();
             form.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             form.Owner = this;
             this.Hide();

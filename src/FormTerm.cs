@@ -22,7 +22,7 @@ namespace Lorvario {
 		public void init_listView() {
 			this.listView1.Columns.Add("阿语");
 			this.listView1.Columns.Add("中文");
-			this.listView1.View = View.Details;
+			this.listView1.View = System.Windows.Forms.View.Details;
 		}
 		public void init_comboBox_remark() {
 			String str = Config.readConfig("TERMREMARK");

@@ -636,7 +636,7 @@ namespace Lorvario {
             this.listView1.Columns.Add("阿语");
             this.listView1.Columns.Add("中文");
             this.listView1.Columns.Add("分类");
-            this.listView1.View = View.Details;
+            this.listView1.View = System.Windows.Forms.View.Details;
 
             this.Infos = new List<Info>();
             this.Infos_deldet = new List<Info>();

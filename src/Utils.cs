@@ -1261,14 +1261,15 @@ namespace Lorvario
 
         /// <summary>
         /// The font path is relative to the current working directory. AddFontFile throws if the
-        /// file is missing.
+        /// file is missing. The Font is made by the family's name: libgdiplus cannot measure a
+        /// font made from a PrivateFontCollection's family.
         /// </summary>
         public static Font getArabicFont(int fontSize)
         {
             PrivateFontCollection pfc = new PrivateFontCollection();
-            pfc.AddFontFile(@"font\ScheherazadeRegOT.ttf");
+            pfc.AddFontFile(@"font/ScheherazadeRegOT.ttf");
 
-            return new Font(pfc.Families[0], fontSize);
+            return new Font(pfc.Families[0].Name, fontSize);
         }
 
         /// <summary>

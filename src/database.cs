@@ -14,9 +14,10 @@ namespace Lorvario
     class Database
     {
         /// <summary>
-        /// Relative path, so it is resolved against the process's current directory.
+        /// Relative path, so it is resolved against the process's current directory. Forward
+        /// slashes, because SQLite gets the path as written and Windows takes them too.
         /// </summary>
-        public static String path = "database\\mydict.db";
+        public static String path = "database/mydict.db";
 
         public static String UserTablePre = "mydictUser";
 

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Lorvario
+{
+    public partial class FormAbout : Form
+    {
+        public FormAbout()
+        {
+        }
+    }
+}

@@ -1,11 +1,13 @@
 using System.Windows.Forms;
 
-namespace Lorvario
-{
-    public partial class FormAbout : Form
-    {
-        public FormAbout()
-        {
+namespace Lorvario {
+    /// <summary>
+    /// 关于
+    /// </summary>
+    public partial class FormAbout : Form {
+        public FormAbout() {
+            InitializeComponent();
+            lb_version.Text = "版本：" + Config.version;
         }
     }
 }

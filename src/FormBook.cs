@@ -1,11 +1,20 @@
 using System.Windows.Forms;
 
-namespace Lorvario
-{
-    public partial class FormBook : Form
-    {
-        public FormBook(Info info)
-        {
+namespace Lorvario {
+    /// <summary>
+    /// 预览模式：按词典的样子显示一个词条
+    /// </summary>
+    public partial class FormBook : Form {
+        public FormBook(Info info) {
+            InitializeComponent();
+            this.Controls.Add(View.getSplitContainer(info));
+        }
+
+        //窗体关闭
+        private void FormBook_FormClosing(object sender, FormClosingEventArgs e) {
+            // 打开时隐藏了 Owner（增删改查），关闭时再显示它
+            Form owner = this.Owner;
+            owner.Show();
         }
     }
 }

@@ -7,7 +7,10 @@ namespace Lorvario {
     public partial class FormBook : Form {
         public FormBook(Info info) {
             InitializeComponent();
-            this.Controls.Add(View.getSplitContainer(info));
+            Panel panel = View.getSplitContainer(info);
+            // 窗口按面板的大小，四周留出面板自己的边距
+            this.ClientSize = new System.Drawing.Size(panel.Right + panel.Left, panel.Bottom + panel.Top);
+            this.Controls.Add(panel);
         }
 
         //窗体关闭

@@ -161,7 +161,9 @@ namespace Lorvario
                 SQLiteCommand cmd = new SQLiteCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@key", key);
                 conn.Open();
-                SQLiteDataReader reader = cmd.ExecuteReader();
+                // The reader is disposed on return, which releases its read lock; otherwise a write
+                // right after (getDefaultRemark sets the key it just read) fails: database is locked.
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
                 if (reader.Read())
                 {
 

@@ -20,9 +20,9 @@ namespace Lorvario
             // Single-line input yields an empty result.
             if (!data.Contains("\n"))
                 return "";
-            // Holds at most 100 kept lines; more throws IndexOutOfRangeException.
-            var list = new string[100];
             var rows = data.Split('\n');
+            // Sized by the row count: at most every row is kept.
+            var list = new string[rows.Length];
             int i = 0;
             int j = 0;
             bool pubDate = true;

@@ -128,7 +128,8 @@ namespace Lorvario
                 SQLiteCommand cmd = new SQLiteCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@value", value);
                 conn.Open();
-                SQLiteDataReader reader = cmd.ExecuteReader();
+                // 读到就返回时 reader 要关闭，否则它留下的读锁让之后的写入报 database is locked
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
                 if (reader.Read())
                 {
 
@@ -161,7 +162,8 @@ namespace Lorvario
                 SQLiteCommand cmd = new SQLiteCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@key", key);
                 conn.Open();
-                SQLiteDataReader reader = cmd.ExecuteReader();
+                // 读到就返回时 reader 要关闭，否则它留下的读锁让之后的写入报 database is locked
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
                 if (reader.Read())
                 {
 

@@ -838,9 +838,10 @@ namespace Lorvario
             {
                 SQLiteCommand command = new SQLiteCommand(sql, m_dbConnection);
                 m_dbConnection.Open();
-                SQLiteDataReader reader = command.ExecuteReader();
 
                 StringBuilder sb = new StringBuilder();
+                // reader 要关闭，否则它留下的读锁让之后的写入报 database is locked
+                using (SQLiteDataReader reader = command.ExecuteReader())
                 while (reader.Read())
                 {
 

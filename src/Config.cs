@@ -128,7 +128,8 @@ namespace Lorvario
                 SQLiteCommand cmd = new SQLiteCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@value", value);
                 conn.Open();
-                SQLiteDataReader reader = cmd.ExecuteReader();
+                // 读到一行就返回：用 using 关闭 reader，否则语句未结束，读锁留在数据库上，之后的写入报 database is locked
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
                 if (reader.Read())
                 {
 
@@ -161,7 +162,8 @@ namespace Lorvario
                 SQLiteCommand cmd = new SQLiteCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@key", key);
                 conn.Open();
-                SQLiteDataReader reader = cmd.ExecuteReader();
+                // 读到一行就返回：用 using 关闭 reader，否则语句未结束，读锁留在数据库上，之后的写入报 database is locked
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
                 if (reader.Read())
                 {
 
@@ -306,7 +308,8 @@ namespace Lorvario
                 SQLiteCommand cmd = new SQLiteCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@value", tableName);
                 conn.Open();
-                SQLiteDataReader reader = cmd.ExecuteReader();
+                // 读到一行就返回：用 using 关闭 reader，否则语句未结束，读锁留在数据库上，之后的写入报 database is locked
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
                 if (reader.Read())
                 {
 

@@ -756,9 +756,9 @@ namespace Lorvario
             {
                 SQLiteCommand command = new SQLiteCommand(sql, m_dbConnection);
                 m_dbConnection.Open();
-                SQLiteDataReader reader = command.ExecuteReader();
-
                 StringBuilder sb = new StringBuilder();
+                // 读到一行就返回：用 using 关闭 reader，否则语句未结束，读锁留在数据库上，之后的写入报 database is locked
+                using (SQLiteDataReader reader = command.ExecuteReader())
                 while (reader.Read())
                 {
 
@@ -797,7 +797,8 @@ namespace Lorvario
                 SQLiteCommand command = new SQLiteCommand(sql, m_dbConnection);
                 command.Parameters.AddWithValue("@value", value);
                 m_dbConnection.Open();
-                SQLiteDataReader reader = command.ExecuteReader();
+                // 读到一行就返回：用 using 关闭 reader，否则语句未结束，读锁留在数据库上，之后的写入报 database is locked
+                using (SQLiteDataReader reader = command.ExecuteReader())
                 // Only the first matching row is read. If nothing matches, the method returns
                 // null.
                 if (reader.Read())
@@ -838,9 +839,9 @@ namespace Lorvario
             {
                 SQLiteCommand command = new SQLiteCommand(sql, m_dbConnection);
                 m_dbConnection.Open();
-                SQLiteDataReader reader = command.ExecuteReader();
-
                 StringBuilder sb = new StringBuilder();
+                // 读到一行就返回：用 using 关闭 reader，否则语句未结束，读锁留在数据库上，之后的写入报 database is locked
+                using (SQLiteDataReader reader = command.ExecuteReader())
                 while (reader.Read())
                 {
 

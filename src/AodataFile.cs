@@ -77,7 +77,7 @@ namespace Lorvario
             {
                 // Undoes the escaping in getIntroduceOut, so multi-line text survives the round
                 // trip.
-                introduce = temp[1].Replace("\\r\\n","\r\n");
+                introduce = temp[1].Replace("\\r\\n","\r\n").Replace("\\n","\n");
             }
             
 
@@ -129,12 +129,13 @@ namespace Lorvario
             return "version" + FormatFlag + version;
         }
         /// <summary>
-        /// Each CRLF becomes the four characters \r\n, so the value stays on one line. Introduce
+        /// Each CRLF becomes the four characters \r\n and each lone LF (what a multi-line TextBox
+        /// gives under Mono) the two characters \n, so the value stays on one line. Introduce
         /// must be set first, because Replace on null throws.
         /// </summary>
         public string getIntroduceOut()
         {
-            return "introduce" + FormatFlag + introduce.Replace("\r\n", "\\r\\n");
+            return "introduce" + FormatFlag + introduce.Replace("\r\n", "\\r\\n").Replace("\n", "\\n");
         }
         /// <summary>
         /// Must be called before the first Next. Without it the index starts at 0 and the first

@@ -953,7 +953,7 @@ namespace Lorvario
                 SaveFileDialog dlg = new SaveFileDialog();
                 dlg.Title = "选择保存位置";
                 dlg.Filter = "数据文件|*." + aosqliteFile.Fix;
-                dlg.FilterIndex = 2;
+                dlg.FilterIndex = 1;
                 dlg.RestoreDirectory = true;
                 dlg.FileName = DateTime.Now.ToString("MM月dd日HHmmss");
                 if (dlg.ShowDialog() == DialogResult.OK)

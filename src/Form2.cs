@@ -50,8 +50,9 @@ namespace Lorvario
         private void bt_insert_Click(object sender, EventArgs e)
         {
             List<Info> infos = new List<Info>();
-            // 同一语言连续的几行用换行连起来，保存的样子和输入时一样
-            Utils.analyzeWordDataRow(infos, this.tv_input, "\r\n");
+            // 同一语言连续的几行用空格连起来：analyzeWordDataRow 的关键字（trimArabicFlag）只留字母和空格，
+            // 用换行连接会把两行的阿语词粘成一个，增删改查的阿语查询就找不到了
+            Utils.analyzeWordDataRow(infos, this.tv_input, " ");
             foreach (Info info in infos)
                 info.remark = this.cb_remark.Text;
             insert(infos);

@@ -25,7 +25,7 @@ namespace Lorvario.Tests
 
             List<Info> stored = new List<Info>();
             Database.querynotebook("mydictsentence", stored, 0, 10);
-            Assert.Equal(new[] { "书", "笔\r\n钢笔", "房子" }, stored.Select(i => i.china));
+            Assert.Equal(new[] { "书", "笔 钢笔", "房子" }, stored.Select(i => i.china));
             Assert.All(stored, i => Assert.Equal("动词", i.remark));
             Assert.Equal(0, Database.querycount("mydictdog"));
             form.Close();
@@ -40,7 +40,7 @@ namespace Lorvario.Tests
             Click(main, "bt_query");
             ListView list = Get<ListView>(main, "listView1");
             Assert.Single(list.Items);
-            Assert.Equal("笔\r\n钢笔", list.Items[0].SubItems[2].Text);
+            Assert.Equal("笔 钢笔", list.Items[0].SubItems[2].Text);
         }
 
         [Fact]

@@ -14,27 +14,9 @@ namespace Lorvario
         public Form2()
         {
             InitializeComponent();
-            init_comboBox_table();
+            View.initTableBox(this.cb_database);
             init_comboBox_remark();
             tv_input.Font = Utils.getArabicFont(20);
-        }
-
-        /**
-         * 初始化分组下拉菜单，选中默认分组
-         */
-        private void init_comboBox_table()
-        {
-            List<string> dbs = Database.getDicTablenames();
-            int comboBox_Index = 0;
-            int index = 0;
-            foreach (string s in dbs)
-            {
-                if (Database.isDefaultTable(s))
-                    comboBox_Index = index;
-                index++;
-                this.cb_database.Items.Add(Database.getTableDescribe(s));
-            }
-            this.cb_database.SelectedIndex = comboBox_Index;
         }
 
         /**

@@ -24,7 +24,7 @@ namespace Lorvario
             InitializeComponent();
             init_listView();
             // 选中默认分组时会触发 cb_database_SelectedIndexChanged，显示第一页
-            init_comboBox_table();
+            View.initTableBox(this.cb_database);
         }
 
         public void init_listView()
@@ -33,24 +33,6 @@ namespace Lorvario
             this.listView1.Columns.Add("中文");
             this.listView1.Columns.Add("分类");
             this.listView1.View = System.Windows.Forms.View.Details;
-        }
-
-        /**
-         * 初始化分组下拉菜单，选中默认分组
-         */
-        private void init_comboBox_table()
-        {
-            List<string> dbs = Database.getDicTablenames();
-            int comboBox_Index = 0;
-            int index = 0;
-            foreach (string s in dbs)
-            {
-                if (Database.isDefaultTable(s))
-                    comboBox_Index = index;
-                index++;
-                this.cb_database.Items.Add(Database.getTableDescribe(s));
-            }
-            this.cb_database.SelectedIndex = comboBox_Index;
         }
 
         private string tableName()

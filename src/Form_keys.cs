@@ -13,23 +13,7 @@ namespace Lorvario {
         private static int LENTH = 500;
         public Form_keys() {
             InitializeComponent();
-            init_comboBox_table();
-        }
-
-        /**
-         * 初始化数据库下拉菜单
-         */
-        private void init_comboBox_table() {
-            List<string> dbs = Database.getDicTablenames();
-            int comboBox_Index = 0;
-            int index = 0;
-            foreach (string s in dbs) {
-                if (Database.isDefaultTable(s))
-                    comboBox_Index = index;
-                index++;
-                this.cb_database.Items.Add(Database.getTableDescribe(s));
-            }
-            this.cb_database.SelectedIndex = comboBox_Index;
+            View.initTableBox(this.cb_database);
         }
 
         //重新生成索引，保留原有的词根

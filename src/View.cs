@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -5,6 +6,24 @@ namespace Lorvario
 {
     internal class View
     {
+        /// <summary>
+        /// 分组下拉框：列出各分组的描述，选中默认分组，和增删改查的 init_comboBox_table 一样
+        /// </summary>
+        public static void initTableBox(ComboBox box)
+        {
+            List<string> dbs = Database.getDicTablenames();
+            int comboBox_Index = 0;
+            int index = 0;
+            foreach (string s in dbs)
+            {
+                if (Database.isDefaultTable(s))
+                    comboBox_Index = index;
+                index++;
+                box.Items.Add(Database.getTableDescribe(s));
+            }
+            box.SelectedIndex = comboBox_Index;
+        }
+
         /// <summary>
         /// Builds a fresh panel for one entry on each call, so the caller owns the returned
         /// controls and must add and dispose them.

@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Lorvario.Tests
@@ -34,7 +36,7 @@ namespace Lorvario.Tests
             Assert.Equal("mydictterm", Database.getTableName("人名"));
             Assert.Equal("无", Config.getValue("mydictnone", "无"));
             Assert.Equal("", Database.getTableName("没有的分组"));
-            Assert.Equal(new[] { "mydictdog", "mydictsentence", "mydictterm" }, Database.getDicTablenames().ToArray().OrderedCopy());
+            Assert.Equal(new[] { "mydictdog", "mydictsentence", "mydictterm" }, Database.getDicTablenames().OrderBy(n => n, StringComparer.Ordinal));
         }
 
         [Fact]
@@ -45,16 +47,6 @@ namespace Lorvario.Tests
             Assert.Equal("0", Database.getDefaultRemark());
             Assert.Equal("1", Database.getDefaultRemark());
             Assert.Equal("2", Config.getValue("sentenceKey", ""));
-        }
-    }
-
-    static class ArrayExtensions
-    {
-        public static string[] OrderedCopy(this string[] a)
-        {
-            string[] copy = (string[])a.Clone();
-            System.Array.Sort(copy, System.StringComparer.Ordinal);
-            return copy;
         }
     }
 }

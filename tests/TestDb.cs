@@ -45,7 +45,7 @@ namespace Lorvario.Tests
 
         public void Dispose()
         {
-            foreach (Form f in new List<Form>(Application.OpenForms.Count > 0 ? Forms() : new List<Form>()))
+            foreach (Form f in Forms())
                 f.Dispose();
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }

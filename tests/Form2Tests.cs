@@ -13,9 +13,7 @@ namespace Lorvario.Tests
         public void PastedWordsLandInChosenGroupWithCategoryAndAreFoundByArabicSearch()
         {
             FormStart start = new FormStart();
-            start.Show();
-            Click(start, "bt_insertAll");
-            Form2 form = (Form2)start.OwnedForms[0];
+            Form2 form = Open<Form2>(start, "bt_insertAll");
             Assert.Equal(new[] { "数据不能为空" }, Messages(() => Click(form, "bt_insert")));
 
             Get<ComboBox>(form, "cb_database").SelectedItem = "句子";
@@ -49,9 +47,7 @@ namespace Lorvario.Tests
             string file = Path.Combine(Dir, "words.txt");
             File.WriteAllText(file, "كتاب\n书\nقلم\nبيت\n房子\n");
             FormStart start = new FormStart();
-            start.Show();
-            Click(start, "bt_insertAll");
-            Form2 form = (Form2)start.OwnedForms[0];
+            Form2 form = Open<Form2>(start, "bt_insertAll");
 
             List<string> texts = Messages(() =>
             {

@@ -9,14 +9,6 @@ namespace Lorvario.Tests
     /// </summary>
     public class FormMainTests : TestDb
     {
-        Form_main Open()
-        {
-            FormStart start = new FormStart();
-            start.Show();
-            Click(start, "lb_main");
-            return (Form_main)start.OwnedForms[0];
-        }
-
         static void Query(Form_main main, string field, string value)
         {
             Get<ComboBox>(main, "cb_query").SelectedItem = field;
@@ -36,7 +28,7 @@ namespace Lorvario.Tests
         public void QueriesByCategoryChineseArabicAndId()
         {
             Store("mydictdog", new Info("كِتَابٌ جَدِيدٌ", "新书", "名词"), new Info("كَتَبَ", "写", "动词"), new Info("قَلَمٌ", "笔", "名词"));
-            Form_main main = Open();
+            Form_main main = Open<Form_main>(new FormStart(), "lb_main");
 
             Query(main, "分类", "名词");
             Assert.Equal(new[] { "新书", "笔" }, Shown(main, 2));
@@ -52,7 +44,7 @@ namespace Lorvario.Tests
         [Fact]
         public void InsertUpdateDeleteAreSavedAsShown()
         {
-            Form_main main = Open();
+            Form_main main = Open<Form_main>(new FormStart(), "lb_main");
             TextBox arab = Get<TextBox>(main, "tv_arab"), china = Get<TextBox>(main, "tv_china");
             ListView list = Get<ListView>(main, "listView1");
 
@@ -82,7 +74,7 @@ namespace Lorvario.Tests
         [Fact]
         public void EmptyArabicAndUnsavedGroupSwitchAreRefused()
         {
-            Form_main main = Open();
+            Form_main main = Open<Form_main>(new FormStart(), "lb_main");
             Get<TextBox>(main, "tv_china").Text = "房子";
             Assert.Equal(new[] { "数据不能为空" }, Messages(() => Click(main, "bt_insert")));
             Assert.Empty(Get<ListView>(main, "listView1").Items);
@@ -99,7 +91,7 @@ namespace Lorvario.Tests
         public void PreviewShowsTheEntryAndReturnsToTheList()
         {
             Store("mydictdog", new Info("بَيْتٌ", "房子", "名词"), new Info("بَابٌ", "门", "名词"));
-            Form_main main = Open();
+            Form_main main = Open<Form_main>(new FormStart(), "lb_main");
             Click(main, "bt_query");
             ListView list = Get<ListView>(main, "listView1");
             list.Items[1].Selected = true;

@@ -12,9 +12,7 @@ namespace Lorvario.Tests
             for (int i = 1; i <= 25; i++)
                 Store("mydictterm", new Info("محمد", "人" + i, "人名"));
             FormStart start = new FormStart();
-            start.Show();
-            Click(start, "bt_notebook");
-            FormNotebook form = (FormNotebook)start.OwnedForms[0];
+            FormNotebook form = Open<FormNotebook>(start, "bt_notebook");
             ListView list = Get<ListView>(form, "listView1");
             ComboBox groups = Get<ComboBox>(form, "cb_database");
             System.Action<int, string, string> page = (count, first, label) =>

@@ -13,22 +13,11 @@ namespace Lorvario.Tests
             return infos;
         }
 
-        /// <summary>
-        /// 从开始界面的“添加句子”打开
-        /// </summary>
-        static FormSentence Open(out FormStart start)
-        {
-            start = new FormStart();
-            start.Show();
-            Click(start, "bt_sentence");
-            return (FormSentence)start.OwnedForms[0];
-        }
-
         [Fact]
         public void TwoBatchesGetConsecutiveRemarksAndAnEmptyBoxAddsNothing()
         {
-            FormStart start;
-            FormSentence form = Open(out start);
+            FormStart start = new FormStart();
+            FormSentence form = Open<FormSentence>(start, "bt_sentence");
             TextBox input = Get<TextBox>(form, "tv_input");
             input.Text = "مرحبا\r\n你好\r\nشكرا\r\n谢谢";
             Assert.Equal(new[] { "成功插入2条数据\r\n\r\n分类：0" }, Messages(() => Click(form, "bt_insert")));
@@ -62,8 +51,8 @@ namespace Lorvario.Tests
             }
             rows.Add("阅读 1234 投诉");
             rows.Add("页脚");
-            FormStart start;
-            FormSentence form = Open(out start);
+            FormStart start = new FormStart();
+            FormSentence form = Open<FormSentence>(start, "bt_sentence");
             TextBox input = Get<TextBox>(form, "tv_input");
             input.Text = string.Join("\r\n\r\n", rows);
             Click(form, "bt_news");
@@ -73,8 +62,8 @@ namespace Lorvario.Tests
         [Fact]
         public void LinesOfOneLanguageJoinAndPresentationFormsAreRecovered()
         {
-            FormStart start;
-            FormSentence form = Open(out start);
+            FormStart start = new FormStart();
+            FormSentence form = Open<FormSentence>(start, "bt_sentence");
             // 以汉语开头；第三行是阿语表现形式（U+FE70–U+FEFF）
             Get<TextBox>(form, "tv_input").Text = "你好\r\n朋友\r\n"
                 + "\uFEE3\uFEAE\uFEA3\uFE92\uFE8E \uFEF3\uFE8E \uFEBB\uFEAA\uFEF3\uFED8\uFEF2\r\n"

@@ -13,9 +13,7 @@ namespace Lorvario.Tests
         public void UnknownNameIsEnteredThenFoundAndShown()
         {
             FormStart start = new FormStart();
-            start.Show();
-            Click(start, "bt_term");
-            FormTerm term = (FormTerm)start.OwnedForms[0];
+            FormTerm term = Open<FormTerm>(start, "bt_term");
             TextBox arab = Get<TextBox>(term, "tv_arab");
             ListView list = Get<ListView>(term, "listView1");
 

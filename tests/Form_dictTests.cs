@@ -6,20 +6,13 @@ namespace Lorvario.Tests
 {
     public class Form_dictTests : TestDb
     {
-        Form_dict Open(FormStart start)
-        {
-            start.Show();
-            Click(start, "bt_dict");
-            return (Form_dict)start.OwnedForms[0];
-        }
-
         [Fact]
         public void ArabicWordInTwoGroupsIsListedAndShownWithEachGroup()
         {
             Store("mydictdog", new Info("قلم", "笔", "名词"), new Info("كِتَابٌ", "书", "名词"));
             Store("mydictterm", new Info("كتاب الله", "古兰经", "其他"));
             FormStart start = new FormStart();
-            Form_dict dict = Open(start);
+            Form_dict dict = Open<Form_dict>(start, "bt_dict");
             Get<TextBox>(dict, "tv_value").Text = "كِتَاب";
             Click(dict, "bt_query");
             ListView list = Get<ListView>(dict, "listView1");
@@ -44,7 +37,7 @@ namespace Lorvario.Tests
         public void ChineseTextSearchesTheChineseColumnAndEmptyBoxDoesNothing()
         {
             Store("mydictsentence", new Info("هذا كتاب", "这是一本书", "其他"));
-            Form_dict dict = Open(new FormStart());
+            Form_dict dict = Open<Form_dict>(new FormStart(), "bt_dict");
             TextBox value = Get<TextBox>(dict, "tv_value");
             ListView list = Get<ListView>(dict, "listView1");
             value.Text = "一本书";

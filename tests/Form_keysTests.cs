@@ -21,9 +21,7 @@ namespace Lorvario.Tests
             Store("mydictdog", infos);
 
             FormStart start = new FormStart();
-            start.Show();
-            Click(start, "bt_addkeys");
-            Form_keys form = (Form_keys)start.OwnedForms[0];
+            Form_keys form = Open<Form_keys>(start, "bt_addkeys");
             // Form_main 的阿语查询
             List<Info> found = new List<Info>();
             Database.query(found, "mydictdog", "keys", Utils.getKey("كتاب"), 10, true);

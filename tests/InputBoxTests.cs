@@ -9,17 +9,6 @@ namespace Lorvario.Tests
     public class InputBoxTests : TestDb
     {
         /// <summary>
-        /// 从 FormStart 的「分享数据」打开
-        /// </summary>
-        InputBox Open()
-        {
-            FormStart start = new FormStart();
-            start.Show();
-            Click(start, "bt_backup");
-            return (InputBox)start.OwnedForms[0];
-        }
-
-        /// <summary>
         /// 像用户一样：选操作（cb_do_SelectedIndexChanged 清空路径），文件对话框给出路径，再选分组
         /// （cb_table_SelectedIndexChanged 见到路径就到第 1 步）
         /// </summary>
@@ -47,7 +36,7 @@ namespace Lorvario.Tests
             Store("mydictdog", infos);
             string file = Path.Combine(Dir, "share." + aosqliteFile.Fix);
 
-            InputBox box = Open();
+            InputBox box = Open<InputBox>(new FormStart(), "bt_backup");
             Choose(box, 0, file, "默认分组");
             Get<TextBox>(box, "tv_author").Text = "阿里";
             Get<TextBox>(box, "tv_introduce").Text = "第一行\r\n第二行";
@@ -105,7 +94,7 @@ namespace Lorvario.Tests
         {
             Store("mydictdog", new Info("قلم", "笔", "名词"));
             string file = Path.Combine(Dir, "share." + aosqliteFile.Fix);
-            InputBox box = Open();
+            InputBox box = Open<InputBox>(new FormStart(), "bt_backup");
             Choose(box, 0, file, "默认分组");
             string[][] cases = {
                 new[] { "tv_name", "请填写数据包名称!" }, new[] { "tv_programVersion", "请填写数据包版本号!" },

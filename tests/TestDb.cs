@@ -71,6 +71,16 @@ namespace Lorvario.Tests
         }
 
         /// <summary>
+        /// 显示启动窗口，按它的按钮打开一个界面（界面以启动窗口为 Owner）
+        /// </summary>
+        protected static T Open<T>(FormStart start, string button) where T : Form
+        {
+            start.Show();
+            Click(start, button);
+            return (T)start.OwnedForms[0];
+        }
+
+        /// <summary>
         /// 像用户点击一样触发控件的 Click 事件（经过 InitializeComponent 接上的处理方法）
         /// </summary>
         protected static void Click(object form, string name)

@@ -79,6 +79,9 @@ namespace Lorvario.Tests
         /// </summary>
         private static Timer AcceptFileDialog(string file)
         {
+            // Mono 记住上次的文件夹（~/.mono/mwf_config）；那个文件夹已被删除时对话框会卡死，所以先指向文件所在的文件夹
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue")
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetDirectoryName(file) });
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += delegate

@@ -152,7 +152,7 @@ namespace Lorvario
         /// </summary>
         public bool existNext()
         {
-            if(index<6)
+            if(index<5)
             return true;
             else
             return false;

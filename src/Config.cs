@@ -59,9 +59,8 @@ namespace Lorvario
                     buf = sr.ReadLine().Trim();
                   
                    if(buf=="")continue;
-                    // Split on every '=', so a value containing '=' keeps only the text before its
-                    // first '='.
-                    maps=buf.Split('=');
+                    // 只在第一个 '=' 处分开，值里的 '=' 原样保留
+                    maps=buf.Split(new char[] { '=' }, 2);
                     //如果map中没有相应的key，则添加到map
                     if (!map.ContainsKey(maps[0]))
                     {

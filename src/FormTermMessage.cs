@@ -14,9 +14,10 @@ namespace Lorvario {
         }
 
         /// <summary>
-        /// Closing only hides the window, so the same instance can be shown again.
+        /// 用户关闭时只隐藏窗口，同一个实例可以再次显示；程序退出、关机时照常关闭
         /// </summary>
         private void FormTermMessage_FormClosing(object sender, FormClosingEventArgs e) {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Hide();
             // Cancelling keeps the form undisposed.
             e.Cancel = true;

@@ -596,7 +596,9 @@ namespace Lorvario {
                 index++;
                 this.cb_database.Items.Add(Database.getTableDescribe(s));
             }
-            this.cb_database.SelectedIndex = comboBox_Index;
+            // 没有分组时不选（保存录入会提示“未能找到数据库”）
+            if (this.cb_database.Items.Count > 0)
+                this.cb_database.SelectedIndex = comboBox_Index;
 
         }
 
@@ -777,11 +779,11 @@ namespace Lorvario {
         private void bt_update_Click(object sender, System.EventArgs e) {
             this.bt_book.Enabled = false;
             // The keys box is required only when auto is off. The Arabic and Chinese boxes are
-            // checked here before trimming, whereas insert checks them after trimming.
+            // checked after trimming, as insert does.
             if (this.tv_keys.Text == "" && !this.cb_auto.Checked) {
                 MessageBox.Show("数据不能为空");
             }
-            else if (this.tv_arab.Text == "" || this.tv_china.Text == "") {
+            else if (this.tv_arab.Text.Trim() == "" || this.tv_china.Text.Trim() == "") {
                 MessageBox.Show("数据不能为空");
             }
             else if (this.selectindex == -1) {
@@ -942,9 +944,7 @@ namespace Lorvario {
                 //获得当前数据集表的名字
                 string tableName = Database.getTableName(this.cb_database.SelectedItem.ToString());
 
-                // Each staged list is cleared after its attempt whether or not the database call
-                // succeeded, so a failed batch is not retried and those edits are lost from the
-                // pending counts.
+                // 数据库调用失败时抛出异常，不会执行后面的 Clear：未保存的修改留在列表里，可以再次提交
                 if (this.Infos_insert.Count > 0) {
                     if (Database.insert(this.Infos_insert, tableName)) {
                         log = log + "成功插入" + this.Infos_insert.Count + "条数据\r\n\r\n";

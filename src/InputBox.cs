@@ -665,64 +665,69 @@ namespace Lorvario
                     List<Info> infos = new List<Info>();
                     infos.Clear();
                     loading();
-
-                    num = 0;
-                    tablename = Database.getTableName(cb_table.SelectedItem.ToString());
-                    using (StreamWriter sw = new StreamWriter(tv_path.Text, true, Encoding.UTF8))//创建要写入的文件
+                    try
                     {
-                        AodataFile aodataFile = new AodataFile();
-                        aodataFile.setAuthor(tv_author.Text);
-                        aodataFile.setID(tv_id.Text);
-                        aodataFile.setIntroduce( tv_introduce.Text);
-                        aodataFile.setName(tv_name.Text);
-                        // The field names cross over here. tv_version holds the program version
-                        // from Config, and tv_programVersion holds the package version the user
-                        // typed. setAodataFile reads them back with the same crossed mapping, so
-                        // the two must be changed together.
-                        aodataFile.setProgramVersion(tv_version.Text);
-                        aodataFile.setVersion(tv_programVersion.Text);
-                        sw.WriteLine(aosqliteFile.doFormat(aodataFile));
-                        // The header block comes first and ends with the text-start marker. Import
-                        // and setAodataFile both rely on this marker to tell header lines from
-                        // record lines.
-                        sw.WriteLine(aosqliteFile.textStart());
-
-
-                        if (cb_all.Checked)
+                        num = 0;
+                        tablename = Database.getTableName(cb_table.SelectedItem.ToString());
+                        using (StreamWriter sw = new StreamWriter(tv_path.Text, true, Encoding.UTF8))//创建要写入的文件
                         {
-                            // This pages through the table 1000 rows at a time. The offset
-                            // advances by query_num, so reads start at 0, 1000, 2000 and so on,
-                            // until a page returns no rows. infos must be cleared after each page,
-                            // because query adds to the list it is given.
-                            while (Database.query(tablename, infos, select, query_num) > 0)
+                            AodataFile aodataFile = new AodataFile();
+                            aodataFile.setAuthor(tv_author.Text);
+                            aodataFile.setID(tv_id.Text);
+                            aodataFile.setIntroduce( tv_introduce.Text);
+                            aodataFile.setName(tv_name.Text);
+                            // The field names cross over here. tv_version holds the program version
+                            // from Config, and tv_programVersion holds the package version the user
+                            // typed. setAodataFile reads them back with the same crossed mapping, so
+                            // the two must be changed together.
+                            aodataFile.setProgramVersion(tv_version.Text);
+                            aodataFile.setVersion(tv_programVersion.Text);
+                            sw.WriteLine(aosqliteFile.doFormat(aodataFile));
+                            // The header block comes first and ends with the text-start marker. Import
+                            // and setAodataFile both rely on this marker to tell header lines from
+                            // record lines.
+                            sw.WriteLine(aosqliteFile.textStart());
+
+
+                            if (cb_all.Checked)
                             {
-                                num += infos.Count;
-                                foreach (Info info in infos)
+                                // This pages through the table 1000 rows at a time. The offset
+                                // advances by query_num, so reads start at 0, 1000, 2000 and so on,
+                                // until a page returns no rows. infos must be cleared after each page,
+                                // because query adds to the list it is given.
+                                while (Database.query(tablename, infos, select, query_num) > 0)
                                 {
-                                    sw.WriteLine(aosqliteFile.doFormat(info));
+                                    num += infos.Count;
+                                    foreach (Info info in infos)
+                                    {
+                                        sw.WriteLine(aosqliteFile.doFormat(info));
+                                    }
+                                    select += query_num;
+                                    infos.Clear();
                                 }
-                                select += query_num;
-                                infos.Clear();
                             }
-                        }
-                        else
-                        {
-                            // This uses the same paging as above, but only rows of the category
-                            // typed into tv_remark are read.
-                            while (Database.query(tablename, infos, select, query_num, tv_remark.Text) > 0)
+                            else
                             {
-                                num += infos.Count;
-                                foreach (Info info in infos)
+                                // This uses the same paging as above, but only rows of the category
+                                // typed into tv_remark are read.
+                                while (Database.query(tablename, infos, select, query_num, tv_remark.Text) > 0)
                                 {
-                                    sw.WriteLine(aosqliteFile.doFormat(info));
+                                    num += infos.Count;
+                                    foreach (Info info in infos)
+                                    {
+                                        sw.WriteLine(aosqliteFile.doFormat(info));
+                                    }
+                                    select += query_num;
+                                    infos.Clear();
                                 }
-                                select += query_num;
-                                infos.Clear();
                             }
                         }
                     }
-
-                    loadingComplete();
+                    finally
+                    {
+                        // 导出出错时也要重新启用窗体（闪屏见到窗体启用才关闭）
+                        loadingComplete();
+                    }
                     log("导出" + num + "条数据");
                 }
                 else//导入
@@ -758,47 +763,54 @@ namespace Lorvario
                     List<Info> infos = new List<Info>();
                     infos.Clear();
                     loading();
-                    using (StreamReader sr = new StreamReader(tv_path.Text, Encoding.UTF8, true))
+                    try
                     {
-                        // This skips the header lines up to and including the text-start marker.
-                        // Only the lines after it are records.
-                        while (!sr.EndOfStream)
+                        using (StreamReader sr = new StreamReader(tv_path.Text, Encoding.UTF8, true))
                         {
-                            string dataLine = sr.ReadLine();
-                            dataLine = aosqliteFile.undoFormatAodata(dataLine);
+                            // This skips the header lines up to and including the text-start marker.
+                            // Only the lines after it are records.
+                            while (!sr.EndOfStream)
+                            {
+                                string dataLine = sr.ReadLine();
+                                dataLine = aosqliteFile.undoFormatAodata(dataLine);
 
-                            if (aosqliteFile.isTextStart(dataLine))
-                                break;
-                        }
+                                if (aosqliteFile.isTextStart(dataLine))
+                                    break;
+                            }
 
-                        while (!sr.EndOfStream)
-                        {
-                            string dataLine = sr.ReadLine();
+                            while (!sr.EndOfStream)
+                            {
+                                string dataLine = sr.ReadLine();
                              
-                            // Blank lines are skipped, so an empty line never becomes a record.
-                            if (dataLine == "")
-                                continue;
+                                // Blank lines are skipped, so an empty line never becomes a record.
+                                if (dataLine == "")
+                                    continue;
 
-                            Info info = aosqliteFile.undoFormat(dataLine);
-                            infos.Add(info);
-                            // A batch is written once it holds more than query_num entries, so
-                            // each full batch has 1001 rows. The remainder is written after the
-                            // loop, and an empty remainder writes nothing.
-                            if (infos.Count > query_num)
+                                Info info = aosqliteFile.undoFormat(dataLine);
+                                infos.Add(info);
+                                // A batch is written once it holds more than query_num entries, so
+                                // each full batch has 1001 rows. The remainder is written after the
+                                // loop, and an empty remainder writes nothing.
+                                if (infos.Count > query_num)
+                                {
+                                    num += infos.Count;
+                                    Database.insert(infos, tablename1);
+                                    infos.Clear();
+                                }
+                            }
+                            if (infos.Count > 0)
                             {
                                 num += infos.Count;
                                 Database.insert(infos, tablename1);
                                 infos.Clear();
                             }
                         }
-                        if (infos.Count > 0)
-                        {
-                            num += infos.Count;
-                            Database.insert(infos, tablename1);
-                            infos.Clear();
-                        }
                     }
-                    loadingComplete();
+                    finally
+                    {
+                        // 导入出错时也要重新启用窗体
+                        loadingComplete();
+                    }
                     log("导入" + num + "条数据");
                 }
                 // After an export or import the whole form resets to step -1, with a new ID.

@@ -38,8 +38,8 @@ namespace Lorvario
                 if (isAudio(rows[i]))
                 {
                     // An audio timestamp line of exactly nn:nnnn:nn discards the two lines kept
-                    // just before it.
-                    j -= 2;
+                    // just before it (fewer when fewer were kept).
+                    j = Math.Max(j - 2, 0);
                 }
                 else if (!isKeys(rows[i]))
                 {

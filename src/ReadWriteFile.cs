@@ -107,8 +107,8 @@ namespace Lorvario
         {
             FileInfo fileInfo = new FileInfo(filePath);
 
-            //取扩展名
-            string extension = filePath.Substring(filePath.LastIndexOf('.'));
+            //取扩展名（没有扩展名时为空）
+            string extension = Path.GetExtension(filePath);
             // Only a backslash counts as a directory separator; without one, the new name is taken
             // relative to the working directory.
             string dir = "";

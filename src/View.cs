@@ -21,7 +21,9 @@ namespace Lorvario
                 index++;
                 box.Items.Add(Database.getTableDescribe(s));
             }
-            box.SelectedIndex = comboBox_Index;
+            // 没有分组时不选
+            if (box.Items.Count > 0)
+                box.SelectedIndex = comboBox_Index;
         }
 
         /// <summary>

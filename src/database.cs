@@ -274,7 +274,7 @@ namespace Lorvario
                 {
                     sql_temp = sql + value;
                     SQLiteCommand sqlite_cmd = new SQLiteCommand(sql_temp, cnn);
-                    sqlite_cmd.Parameters.AddWithValue("@keys", info.keys);
+                    sqlite_cmd.Parameters.AddWithValue("@keys", info.keys ?? "");
                     sqlite_cmd.Parameters.AddWithValue("@id", info.id);
                     sqlite_cmd.ExecuteNonQuery();
                 }
@@ -313,30 +313,37 @@ namespace Lorvario
             SQLiteConnection cnn = new SQLiteConnection("Data Source=" + path + ";Version=3");
             cnn.Open();
             sql = string.Format(sql, table, columnname);
-            while (true)
+            // 出错时也关闭连接
+            try
             {
-                listid = queryID(table, start, lenth);
-                if (listid.Count <= 0) break;
-                try
+                while (true)
                 {
-                    // Each batch of up to 700 rows is committed on its own. If a later batch
-                    // throws, the batches already committed keep their empty values.
-                    SQLiteTransaction tr = cnn.BeginTransaction();
-                    foreach (int id in listid)
+                    listid = queryID(table, start, lenth);
+                    if (listid.Count <= 0) break;
+                    try
                     {
-                        sql_temp = sql + string.Format(value, id);
-                        SQLiteCommand sqlite_cmd = new SQLiteCommand(sql_temp, cnn);
-                        sqlite_cmd.ExecuteNonQuery();
+                        // Each batch of up to 700 rows is committed on its own. If a later batch
+                        // throws, the batches already committed keep their empty values.
+                        SQLiteTransaction tr = cnn.BeginTransaction();
+                        foreach (int id in listid)
+                        {
+                            sql_temp = sql + string.Format(value, id);
+                            SQLiteCommand sqlite_cmd = new SQLiteCommand(sql_temp, cnn);
+                            sqlite_cmd.ExecuteNonQuery();
+                        }
+                        tr.Commit();
                     }
-                    tr.Commit();
+                    catch (Exception ex)
+                    {
+                        throw new Exception("ex=" + ex.Message);
+                    }
+                    start += lenth;
                 }
-                catch (Exception ex)
-                {
-                    throw new Exception("ex=" + ex.Message);
-                }
-                start += lenth;
             }
-            if (cnn != null) cnn.Close();
+            finally
+            {
+                if (cnn != null) cnn.Close();
+            }
         }
 
 
@@ -763,7 +770,8 @@ namespace Lorvario
                 {
 
                     // The aggregate yields one row, so the first Read returns the result directly.
-                    return reader.GetInt32(0);
+                    // 空表的 max 是 NULL，这时返回 0
+                    return reader.IsDBNull(0) ? 0 : reader.GetInt32(0);
                 }
             }
             catch (Exception ex)
@@ -867,8 +875,9 @@ namespace Lorvario
             // The backup name is the current time to the second followed by the remark. Two
             // backups with the same remark in the same second share a name, and the copy
             // overwrites the earlier one.
-            String path2 = "backup\\{0}_"+remarkstr+".db";
-            path2 = String.Format(path2, DateTime.Now.ToString("yyyy年MM月dd日HH时mm分ss秒"));
+            // 备注作为参数传给 Format，其中的 { } 不会被当成格式项
+            String path2 = "backup\\{0}_{1}.db";
+            path2 = String.Format(path2, DateTime.Now.ToString("yyyy年MM月dd日HH时mm分ss秒"), remarkstr);
             // The third argument lets File.Copy replace an existing file at the target path.
             System.IO.File.Copy(path, path2, true);
         }

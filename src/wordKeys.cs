@@ -41,9 +41,8 @@ namespace Lorvario
         private static ListNoSame getList(string word)
         {
             ListNoSame result = new ListNoSame();
-            // A word with no space yields an empty list, so a single-word term contributes nothing
-            // here.
-            if (!word.Contains(" ")) return result;
+            // 空词返回空列表；没有空格的单个词也作为一个关键字
+            if (word.Trim() == "") return result;
 
             foreach (string d in word.Split(' '))
             {

@@ -57,6 +57,11 @@ namespace Lorvario.Tests
             input.Text = string.Join("\r\n\r\n", rows);
             Click(form, "bt_news");
             Assert.Equal(expected, input.Text);
+
+            // 音频时间行紧跟在日期行后：前面没有可去掉的行
+            input.Text = "2023-05-01 10:30\r\n01:2345:67\r\n你好\r\nمرحبا";
+            Click(form, "bt_news");
+            Assert.Equal("你好\r\nمرحبا\r\n", input.Text);
         }
 
         [Fact]

@@ -111,6 +111,11 @@ namespace Lorvario.Tests
             }
 
             Get<TextBox>(box, "tv_introduce").Text = "简介";
+            // 写不了的位置：导出抛出异常，窗体仍重新启用
+            Get<TextBox>(box, "tv_path").Text = Path.Combine(Dir, "没有的文件夹", "share." + aosqliteFile.Fix);
+            Assert.Throws<TargetInvocationException>(() => Click(box, "bt_save3"));
+            Assert.True(box.Enabled);
+            Get<TextBox>(box, "tv_path").Text = file;
             Assert.Equal(new[] { "导出1条数据" }, Messages(() => Click(box, "bt_save3")));
             Choose(box, 1, file, "*创建新的分组*");
             // 给 Text 赋上与列表项相同的文字会直接选中那一项（用户在框里打字不会），

@@ -27,6 +27,10 @@ namespace Lorvario.Tests
             Assert.Single(text.Split('\n'), l => l.StartsWith("REMARK="));
             Assert.Equal("人名#地名#机构名#其他", Config.readConfig("TERMREMARK"));
             Assert.Equal("", Config.readConfig("没有"));
+            // 值里的 '=' 留在值里，改写后的文件也不截断
+            Config.add("公式", "a=b");
+            Assert.Equal("a=b", Config.readConfig("公式"));
+            Assert.Contains("公式=a=b", File.ReadAllText(Config.path));
         }
 
         [Fact]

@@ -116,7 +116,6 @@ namespace Lorvario
         /// <returns></returns>
         public static string getKey(string value, string defaultValue)
         {
-            List<Info> list = new List<Info>();
             // The table name is formatted into the SQL because only values can be parameters.
             String sql = "SELECT mKey FROM {0} WHERE mValue = @value limit 1";
             sql = String.Format(sql, TABLE);
@@ -151,7 +150,6 @@ namespace Lorvario
 
         public static string getValue(string key, string defaultValue)
         {
-            List<Info> list = new List<Info>();
             String sql = "SELECT mValue FROM {0} WHERE mKey = @key limit 1";
             sql = String.Format(sql, TABLE);
 
@@ -295,7 +293,6 @@ namespace Lorvario
         /// <returns></returns>
         public static bool isExistTablename(string tableName)
         {
-            List<Info> list = new List<Info>();
             // Only keys beginning with "mydict" count, so other config rows with the same value
             // are ignored.
             String sql = "SELECT mKey FROM {0} WHERE mValue = @value and mKey like 'mydict%' limit 1";

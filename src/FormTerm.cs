@@ -144,7 +144,6 @@ namespace Lorvario {
 		}
 
 		void timer1_Tick(object sender, EventArgs e) {
-			DateTime dt = DateTime.Now;
 			this.lb_log.Text = DateTime.Now.ToString("dddd,dd MMMM,yyyy").Replace(",", "\r\n");
 			timer1.Enabled = false;
 		}

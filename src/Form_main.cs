@@ -660,12 +660,11 @@ namespace Lorvario {
         //打开屏幕键盘
         private void bt_osk_Click(object sender, System.EventArgs e) {
             System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo();
-            System.Diagnostics.Process process = new System.Diagnostics.Process();
             startInfo.FileName = "osk.exe";
             startInfo.Arguments = "";
             startInfo.WorkingDirectory = "c:/windows/";
             try {
-                process = System.Diagnostics.Process.Start(startInfo);
+                System.Diagnostics.Process.Start(startInfo);
             }
             catch {
                 MessageBox.Show("系统找不到指定的程序文件", "错误提示！");
@@ -1193,7 +1192,7 @@ namespace Lorvario {
             }
             // The owner form was hidden when this form was opened and is shown again on close.
             // This step is reached only when closing goes ahead.
-            Form owner = this.Owner as Form;
+            Form owner = this.Owner;
             owner.Show();
         }
 

@@ -295,10 +295,8 @@ namespace Lorvario
             string key = "";
             // The trailing space makes sure the last word is flushed by the non-letter branch.
             str = str + " ";
-            char ch;
-            foreach(char c in str)
+            foreach (char ch in str)
             {
-                ch = c;
                 if (!Utils.isArabicLetter(ch))
                 {
                     if (key != "")
@@ -461,10 +459,8 @@ namespace Lorvario
                 .Replace("ٍ", "").Replace("ٌ", "").Replace("ً", "").Replace("ّ", "").Replace("ْ", "")
                 .Replace("ـ", "").Replace("ٓ", "").Replace("ٰ", "");
             string data = " ";
-            char ch;
-            foreach (char c in str)
+            foreach (char ch in str)
             {
-                ch = c;
                 if (Utils.isArabicLetter(ch) || ch == ' ')
                 {
                     data = data + ch;
@@ -486,10 +482,8 @@ namespace Lorvario
                 .Replace("ّ", "").Replace("ْ", "").Replace("ـ", "").Replace("ٓ", "").Replace("ٰ", "").Trim();
             str = str.Replace("آ", "ا");
             str = str.Replace('ٱ'.ToString(), "ا");
-            char ch;
-            foreach (char c in str)
+            foreach (char ch in str)
             {
-                ch = c;
                 if ((Utils.isArabicLetter(ch) || ch == ' '))
                 {
                     temp = temp + ch;
@@ -513,10 +507,8 @@ namespace Lorvario
             sa.Clear();
 
             s = Utils.removeFlag(s) + " ";
-            char ch;
-            foreach (char c in s)
+            foreach (char ch in s)
             {
-                ch = c;
                 if (Utils.isArabicCharacter(ch))
                 {
                     temp = temp + ch;
@@ -664,10 +656,8 @@ namespace Lorvario
 
         public static bool isContainChinese(string data)
         {
-            char ch;
-            foreach (char c in data)
+            foreach (char ch in data)
             {
-                ch = c;
                 if (isChinese_New(ch)) return true;
             }
             return false;
@@ -683,10 +673,8 @@ namespace Lorvario
 
         public static bool isContainEnglish(string data)
         {
-            char ch;
-            foreach (char c in data)
+            foreach (char ch in data)
             {
-                ch = c;
                 if (isEnglish(ch)) return true;
             }
             return false;
@@ -702,10 +690,8 @@ namespace Lorvario
             int arabnum = 0;
             int num = 0;
             str = str.Replace(" ", "");
-            char ch;
-            foreach (char c in str)
+            foreach (char ch in str)
             {
-                ch = c;
                 if (isArabicCharacter(ch))
                     arabnum++;
                 // num reaches 6 on the seventh character, after that character has been counted.
@@ -733,10 +719,8 @@ namespace Lorvario
             int arabnum = 0;
             int num = 0;
             str = str.Replace(" ", "");
-            char ch;
-            foreach (char c in str)
+            foreach (char ch in str)
             {
-                ch = c;
                 if (isArabicCharacter(ch))
                     arabnum++;
                 if (num > lenth)
@@ -763,10 +747,8 @@ namespace Lorvario
             int arabnum = 0;
             int num = 0;
             str = str.Replace(" ", "");
-            char ch;
-            foreach (char c in str)
+            foreach (char ch in str)
             {
-                ch = c;
                 if (isArabicCharacter(ch))
                     arabnum++;
                 if (num > 3)
@@ -793,10 +775,8 @@ namespace Lorvario
         {
             int arabnum = 0, chinanum = 0, m = 0;
             data = data.Replace(" ", "");
-            char ch;
-            foreach (char c in data)
+            foreach (char ch in data)
             {
-                ch = c;
                 if (IsChinese(ch)) return false;
                 if (isArabicCharacter(ch))
                     arabnum++;
@@ -834,10 +814,8 @@ namespace Lorvario
             str = str.Replace("َ", "").Replace("ِ", "").Replace("ُ", "").Replace("ًا", "").Replace("ٍ", "").Replace("ٌ", "")
                 .Replace("ً", "").Replace("ّ", "").Replace("ْ", "").Replace("ـ", "").Replace("ٓ", "").Replace("ٰ", "");
             string data = "";
-            char ch;
-            foreach (char c in str)
+            foreach (char ch in str)
             {
-                ch = c;
                 if (isArabicLetter(ch))
                     data = data + ch;
             }
@@ -860,10 +838,8 @@ namespace Lorvario
         public static string getArab(string str)
         {
             string data = "";
-            char ch;
-            foreach (char c in str)
+            foreach (char ch in str)
             {
-                ch = c;
                 if (isArabicCharacter(ch) || ch == ',' || ch == ' ')
                     data = data + ch;
             }
@@ -893,10 +869,8 @@ namespace Lorvario
             int arabnum = 0;
             int num = 0;
             str = str.Replace(" ", "");
-            char ch;
-            foreach (char c in str)
+            foreach (char ch in str)
             {
-                ch = c;
                 if (isArabicCharacterB(ch))
                     arabnum++;
                 if (num > 5)
@@ -922,10 +896,8 @@ namespace Lorvario
             int arabnum = 0;
             int num = 0;
             str = str.Replace(" ", "");
-            char ch;
-            foreach (char c in str)
+            foreach (char ch in str)
             {
-                ch = c;
                 if (isArabicCharacterB(ch))
                     arabnum++;
                 if (num > 2)
@@ -950,8 +922,7 @@ namespace Lorvario
         /// </summary>
         public static string recoverArab_B(char c1)
         {
-            int c2 = (int)c1;
-            switch (c2)
+            switch ((int)c1)
             {
                 case 0xFE70:
                     return '\u064b'.ToString();
@@ -1239,10 +1210,8 @@ namespace Lorvario
         public static string recoverArab_B(string str)
         {
             string data = "";
-            char ch;
-            foreach (char c in str)
+            foreach (char ch in str)
             {
-                ch = c;
                 data += recoverArab_B(ch);
             }
             return data;
@@ -1277,10 +1246,8 @@ namespace Lorvario
         /// </summary>
         public static bool rowIsNumber(string str)
         {
-            char ch;
-            foreach (char c in str)
+            foreach (char ch in str)
             {
-                ch = c;
                 if (ch < '0' || ch > '9')
                 {
                     return false;
@@ -1317,11 +1284,11 @@ namespace Lorvario
                 int mistake = random.Next();
                 if (mistake % 2 == 0)
                 {
-                    chr = (Char)(48 + (ushort)(mistake % 10));
+                    chr = (Char)(48 + mistake % 10);
                 }
                 else
                 {
-                    chr = (Char)(65 + (ushort)(mistake % 26));
+                    chr = (Char)(65 + mistake % 26);
                 }
                 allChar += chr.ToString();
             }

@@ -469,13 +469,11 @@ namespace Lorvario
             sql1 = string.Format(sql1, key, start, lenth);
             sql1 = sql1.Replace("@@@#", "{0}");
             SQLiteConnection m_dbConnection = new SQLiteConnection("Data Source=" + path + ";Version=3");
-            string table;
             try
             {
                 m_dbConnection.Open();
-                foreach (String table0 in tables)
+                foreach (String table in tables)
                 {
-                    table = table0;
                     sql = string.Format(sql1,table);
                     SQLiteCommand command = new SQLiteCommand(sql, m_dbConnection);
                     command.Parameters.AddWithValue("@value", value);
@@ -763,7 +761,6 @@ namespace Lorvario
             {
                 SQLiteCommand command = new SQLiteCommand(sql, m_dbConnection);
                 m_dbConnection.Open();
-                StringBuilder sb = new StringBuilder();
                 // 读到一行就返回：用 using 关闭 reader，否则语句未结束，读锁留在数据库上，之后的写入报 database is locked
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 while (reader.Read())
@@ -847,7 +844,6 @@ namespace Lorvario
             {
                 SQLiteCommand command = new SQLiteCommand(sql, m_dbConnection);
                 m_dbConnection.Open();
-                StringBuilder sb = new StringBuilder();
                 // 读到一行就返回：用 using 关闭 reader，否则语句未结束，读锁留在数据库上，之后的写入报 database is locked
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 while (reader.Read())

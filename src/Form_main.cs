@@ -17,7 +17,7 @@ namespace Lorvario {
          */
         private System.Collections.Generic.List<Info> Infos;
 
-        private System.Collections.Generic.List<Info> Infos_deldet;
+        private System.Collections.Generic.List<Info> Infos_delete;
         private System.Collections.Generic.List<Info> Infos_update;
         private System.Collections.Generic.List<Info> Infos_insert;
 
@@ -641,7 +641,7 @@ namespace Lorvario {
             this.listView1.View = System.Windows.Forms.View.Details;
 
             this.Infos = new List<Info>();
-            this.Infos_deldet = new List<Info>();
+            this.Infos_delete = new List<Info>();
             this.Infos_update = new List<Info>();
             this.Infos_insert = new List<Info>();
 
@@ -876,7 +876,7 @@ namespace Lorvario {
                         }
                     }
                     if (a != -1) this.Infos_update.RemoveAt(a);
-                    this.Infos_deldet.Add(this.Infos[this.selectindex]);
+                    this.Infos_delete.Add(this.Infos[this.selectindex]);
                     // Removing the row shifts every later index down by one, which is why
                     // selectindex is reset to -1 below instead of being kept.
                     this.Infos.RemoveAt(this.selectindex);
@@ -953,13 +953,13 @@ namespace Lorvario {
                 }
 
 
-                if (this.Infos_deldet.Count > 0) {
-                    if (Database.delete(this.Infos_deldet, tableName)) {
-                        log = log + "成功删除" + this.Infos_deldet.Count + "条数据\r\n\r\n";
+                if (this.Infos_delete.Count > 0) {
+                    if (Database.delete(this.Infos_delete, tableName)) {
+                        log = log + "成功删除" + this.Infos_delete.Count + "条数据\r\n\r\n";
                     }
                     else log += "删除数据失败\r\n\r\n";
 
-                    this.Infos_deldet.Clear();
+                    this.Infos_delete.Clear();
                 }
 
 
@@ -1090,10 +1090,10 @@ namespace Lorvario {
          */
         private void logFlash() {
             string log = "未保存数据：修改{0}个 删除{1}个 添加{2}个";
-            this.lb_log.Text = string.Format(log, this.Infos_update.Count, this.Infos_deldet.Count, this.Infos_insert.Count);
+            this.lb_log.Text = string.Format(log, this.Infos_update.Count, this.Infos_delete.Count, this.Infos_insert.Count);
 
             // The commit button is enabled only while at least one change is staged.
-            if (this.Infos_update.Count > 0 || this.Infos_insert.Count > 0 || this.Infos_deldet.Count > 0)
+            if (this.Infos_update.Count > 0 || this.Infos_insert.Count > 0 || this.Infos_delete.Count > 0)
                 this.bt_commit.Enabled = true;
             else
                 this.bt_commit.Enabled = false;
@@ -1180,7 +1180,7 @@ namespace Lorvario {
 
             // The default button is No, so pressing Enter keeps the form open when there are
             // unsaved changes.
-            if (this.Infos_deldet.Count > 0 || this.Infos_update.Count > 0 || this.Infos_insert.Count > 0) {
+            if (this.Infos_delete.Count > 0 || this.Infos_update.Count > 0 || this.Infos_insert.Count > 0) {
                 DialogResult dr = MessageBox.Show("有未保存的数据！！是否关闭？", "警告", MessageBoxButtons.YesNo,
                     MessageBoxIcon.Warning,
                  MessageBoxDefaultButton.Button2);
@@ -1204,7 +1204,7 @@ namespace Lorvario {
             // Switching tables with staged changes would apply them to the wrong table at commit,
             // so the previous choice is restored and indexTableComboBox keeps the last accepted
             // index.
-            if(this.Infos_deldet.Count > 0 || this.Infos_update.Count > 0 || this.Infos_insert.Count > 0){
+            if(this.Infos_delete.Count > 0 || this.Infos_update.Count > 0 || this.Infos_insert.Count > 0){
                 MessageBox.Show("有未保存的数据！");
 
                 // The handler is detached while the index is restored; without this, setting

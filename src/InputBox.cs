@@ -30,7 +30,7 @@ namespace Lorvario
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.TextBox tv_programVersion;
+        private System.Windows.Forms.TextBox tv_version;
         private System.Windows.Forms.TextBox tv_author;
         private System.Windows.Forms.TextBox tv_id;
         private System.Windows.Forms.TextBox tv_introduce;
@@ -40,7 +40,7 @@ namespace Lorvario
         private System.Windows.Forms.Button bt_save1;
         private System.Windows.Forms.Button bt_save2;
         private System.Windows.Forms.TextBox tv_path;
-        private System.Windows.Forms.TextBox tv_version;
+        private System.Windows.Forms.TextBox tv_programVersion;
         private System.Windows.Forms.CheckBox cb_all;
         private System.Windows.Forms.TextBox tv_remark;
         private System.Windows.Forms.ToolTip toolTip;
@@ -104,7 +104,7 @@ namespace Lorvario
             this.label7 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
-            this.tv_programVersion = new System.Windows.Forms.TextBox();
+            this.tv_version = new System.Windows.Forms.TextBox();
             this.tv_author = new System.Windows.Forms.TextBox();
             this.tv_id = new System.Windows.Forms.TextBox();
             this.tv_introduce = new System.Windows.Forms.TextBox();
@@ -114,7 +114,7 @@ namespace Lorvario
             this.bt_save1 = new System.Windows.Forms.Button();
             this.bt_save2 = new System.Windows.Forms.Button();
             this.tv_path = new System.Windows.Forms.TextBox();
-            this.tv_version = new System.Windows.Forms.TextBox();
+            this.tv_programVersion = new System.Windows.Forms.TextBox();
             this.cb_all = new System.Windows.Forms.CheckBox();
             this.tv_remark = new System.Windows.Forms.TextBox();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
@@ -253,14 +253,14 @@ namespace Lorvario
             this.label9.TabIndex = 37;
             this.label9.Text = "ID：";
             // 
-            // tv_programVersion
+            // tv_version
             // 
-            this.tv_programVersion.Location = new System.Drawing.Point(440, 160);
-            this.tv_programVersion.Name = "tv_programVersion";
-            this.tv_programVersion.Size = new System.Drawing.Size(221, 21);
-            this.tv_programVersion.TabIndex = 61;
-            this.tv_programVersion.Text = "2.1";
-            this.tv_programVersion.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tv_version_KeyPress);
+            this.tv_version.Location = new System.Drawing.Point(440, 160);
+            this.tv_version.Name = "tv_version";
+            this.tv_version.Size = new System.Drawing.Size(221, 21);
+            this.tv_version.TabIndex = 61;
+            this.tv_version.Text = "2.1";
+            this.tv_version.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tv_version_KeyPress);
             // 
             // tv_author
             // 
@@ -345,13 +345,13 @@ namespace Lorvario
             this.tv_path.Size = new System.Drawing.Size(469, 21);
             this.tv_path.TabIndex = 43;
             // 
-            // tv_version
+            // tv_programVersion
             // 
-            this.tv_version.Enabled = false;
-            this.tv_version.Location = new System.Drawing.Point(147, 124);
-            this.tv_version.Name = "tv_version";
-            this.tv_version.Size = new System.Drawing.Size(212, 21);
-            this.tv_version.TabIndex = 43;
+            this.tv_programVersion.Enabled = false;
+            this.tv_programVersion.Location = new System.Drawing.Point(147, 124);
+            this.tv_programVersion.Name = "tv_programVersion";
+            this.tv_programVersion.Size = new System.Drawing.Size(212, 21);
+            this.tv_programVersion.TabIndex = 43;
             // 
             // cb_all
             // 
@@ -408,9 +408,9 @@ namespace Lorvario
             this.Controls.Add(this.cb_all);
             this.Controls.Add(this.bt_email);
             this.Controls.Add(this.tv_path);
-            this.Controls.Add(this.tv_version);
-            this.Controls.Add(this.tv_id);
             this.Controls.Add(this.tv_programVersion);
+            this.Controls.Add(this.tv_id);
+            this.Controls.Add(this.tv_version);
             this.Controls.Add(this.tv_introduce);
             this.Controls.Add(this.tv_remark);
             this.Controls.Add(this.tv_author);
@@ -495,7 +495,7 @@ namespace Lorvario
 
         private void init_version()
         {
-            tv_version.Text = Config.version;
+            tv_programVersion.Text = Config.version;
         }
 
         /// <summary>
@@ -639,7 +639,7 @@ namespace Lorvario
                         log("请填写数据包名称!");
                         return;
                     }
-                    if (tv_programVersion.Text.Trim() == "")
+                    if (tv_version.Text.Trim() == "")
                     {
                         log("请填写数据包版本号!");
                         return;
@@ -676,12 +676,8 @@ namespace Lorvario
                             aodataFile.setID(tv_id.Text);
                             aodataFile.setIntroduce( tv_introduce.Text);
                             aodataFile.setName(tv_name.Text);
-                            // The field names cross over here. tv_version holds the program version
-                            // from Config, and tv_programVersion holds the package version the user
-                            // typed. setAodataFile reads them back with the same crossed mapping, so
-                            // the two must be changed together.
-                            aodataFile.setProgramVersion(tv_version.Text);
-                            aodataFile.setVersion(tv_programVersion.Text);
+                            aodataFile.setProgramVersion(tv_programVersion.Text);
+                            aodataFile.setVersion(tv_version.Text);
                             sw.WriteLine(aosqliteFile.doFormat(aodataFile));
                             // The header block comes first and ends with the text-start marker. Import
                             // and setAodataFile both rely on this marker to tell header lines from
@@ -1024,8 +1020,8 @@ namespace Lorvario
                 tv_id.Text = adata.getID() ;
                 tv_introduce.Text = adata.getIntroduce();
                 tv_name.Text = adata.getName();
-                tv_version.Text = adata.getProgramVersion();
-                tv_programVersion.Text = adata.getVersion();
+                tv_programVersion.Text = adata.getProgramVersion();
+                tv_version.Text = adata.getVersion();
 
                 if (tv_path.Text != "")
                     setNextColor(1);

@@ -25,7 +25,7 @@ namespace Lorvario
             var list = new string[rows.Length];
             int i = 0;
             int j = 0;
-            bool pubDate = true;
+            bool nextIsChina = true;
 
 
             // Skip everything up to and including the first line that starts with a yyyy-mm-dd
@@ -46,7 +46,7 @@ namespace Lorvario
                     list[j] = replace(rows[i]); j++;
                 }
             }
-            pubDate = true;
+            nextIsChina = true;
             data = "";
             for (i = 0; i < j; i++)
             {
@@ -55,10 +55,10 @@ namespace Lorvario
                     continue;
                 // Keeps lines only while they alternate, starting with a non-Arabic line; a line
                 // of the same language as the previous kept one is dropped.
-                if (pubDate == !Utils.rowIsArabic(list[i], 11))
+                if (nextIsChina == !Utils.rowIsArabic(list[i], 11))
                 {
                     data += list[i] + "\r\n";
-                    pubDate = !pubDate;
+                    nextIsChina = !nextIsChina;
                 }
 
             }

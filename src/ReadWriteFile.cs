@@ -17,10 +17,10 @@ namespace Lorvario
         public static void write(string filename, string str)
         {
             // Opens in append mode, so existing content is kept.
-            using (StreamWriter sr = new StreamWriter(filename, true, System.Text.Encoding.UTF8))
+            using (StreamWriter sw = new StreamWriter(filename, true, System.Text.Encoding.UTF8))
             {
 
-                sr.Write(str);
+                sw.Write(str);
 
             }
         }
@@ -33,10 +33,10 @@ namespace Lorvario
 
         public static void write(string filename, string str, System.Text.Encoding code)
         {
-            using (StreamWriter sr = new StreamWriter(filename, true, code))
+            using (StreamWriter sw = new StreamWriter(filename, true, code))
             {
 
-                sr.Write(str);
+                sw.Write(str);
 
             }
         }
@@ -51,10 +51,10 @@ namespace Lorvario
 
         public static void writeLine(string filename, string str, System.Text.Encoding code)
         {
-            using (StreamWriter sr = new StreamWriter(filename, true, code))
+            using (StreamWriter sw = new StreamWriter(filename, true, code))
             {
 
-                sr.WriteLine(str);
+                sw.WriteLine(str);
 
             }
         }

@@ -283,7 +283,7 @@ namespace Lorvario
         /// prefix-stripped forms, and rough stems for forms longer than three letters. It adds
         /// hamza-normalized variants, then the raw tokens from getStrArray.
         /// </summary>
-        public static string analyzeXXXXXXXXXX(string str)
+        public static string analyzeWithRoots(string str)
         {
             List<string> data1 = new List<string>();
             List<string> datakeys = new List<string>();
@@ -1281,14 +1281,14 @@ namespace Lorvario
             for (int i = 0; i < codeCount; i++)
             {
                 char chr;
-                int mistake = random.Next();
-                if (mistake % 2 == 0)
+                int number = random.Next();
+                if (number % 2 == 0)
                 {
-                    chr = (Char)(48 + mistake % 10);
+                    chr = (Char)(48 + number % 10);
                 }
                 else
                 {
-                    chr = (Char)(65 + mistake % 26);
+                    chr = (Char)(65 + number % 26);
                 }
                 allChar += chr.ToString();
             }

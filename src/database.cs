@@ -917,9 +917,9 @@ namespace Lorvario
             // Returns the stored key and then saves the next one. For example, a stored "5"
             // returns "5" and leaves 6 for the next call. An unset key starts at "0".
             String temp = Config.getValue("sentenceKey", "0");
-            int tEmp=int.Parse(temp);
-            tEmp++;
-            Config.setValue("sentenceKey", tEmp);
+            int next = int.Parse(temp);
+            next++;
+            Config.setValue("sentenceKey", next);
             return temp;
         }
 
@@ -929,9 +929,9 @@ namespace Lorvario
             // "mydictUser3" and saves 4. The "mydict" prefix is what lets getDicTablenames list
             // this table.
             String temp = Config.getValue("userTable", "0");
-            int tEmp = int.Parse(temp);
-            tEmp++;
-            Config.setValue("userTable", tEmp);
+            int next = int.Parse(temp);
+            next++;
+            Config.setValue("userTable", next);
             return UserTablePre + temp;
         }
 

@@ -97,12 +97,12 @@ namespace Lorvario.Tests
             InputBox box = Open<InputBox>(new FormStart(), "bt_backup");
             Choose(box, 0, file, "默认分组");
             string[][] cases = {
-                new[] { "tv_name", "请填写数据包名称!" }, new[] { "tv_programVersion", "请填写数据包版本号!" },
+                new[] { "tv_name", "请填写数据包名称!" }, new[] { "tv_version", "请填写数据包版本号!" },
                 new[] { "tv_author", "请填写数据包作者!" }, new[] { "tv_introduce", "请填写简介!" } };
             foreach (string[] c in cases)
             {
                 Get<TextBox>(box, "tv_name").Text = "包";
-                Get<TextBox>(box, "tv_programVersion").Text = "2.1";
+                Get<TextBox>(box, "tv_version").Text = "2.1";
                 Get<TextBox>(box, "tv_author").Text = "阿里";
                 Get<TextBox>(box, "tv_introduce").Text = "简介";
                 Get<TextBox>(box, c[0]).Text = " ";
